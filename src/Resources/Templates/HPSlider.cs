@@ -29,7 +29,7 @@ namespace FlowTraySkin.Resources.Templates
             if (_thumb == null && _track == null) {
 
                 _track = this.Template.FindName("PART_Track", this) as Track;
-                _thumb = (this.Template.FindName("PART_Track", this) as Track).Thumb;
+                _thumb = _track.Thumb;
 
                 if (_thumb != null) {
                     _thumb.MouseEnter += _thumb_MouseEnter;
